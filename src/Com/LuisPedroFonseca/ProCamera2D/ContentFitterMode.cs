@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+
+namespace Com.LuisPedroFonseca.ProCamera2D
+{
+    /// <summary>
+    /// Type of content fitter mode when has to fit the screen
+    /// </summary>
+    public enum ContentFitterMode
+    {
+        /// <summary>
+        /// How content is sized to fit the screen.
+        /// </summary>
+        AspectRatio,
+        FixedWidth,
+        FixedHeight
+    }
+}
