@@ -48,9 +48,9 @@ namespace ProjectBeer.Interfaz
 
         private void Awake()
         {
-            StartCoroutine(RegistrarEventos());
-
             Dialogos.ForEach(x => x.text = string.Empty);
+
+            StartCoroutine(RegistrarEventos());
         }
 
         private IEnumerator RegistrarEventos()
