@@ -11,6 +11,7 @@ public class postpro_Drunk : MonoBehaviour
     }
     void OnDisable()
     {
+        Destroy(material);
         material = null;
     }
     /// <summary>

@@ -20,6 +20,11 @@ namespace UnityEngine
             return Motor.Comportamientos.OfType<T>().FirstOrDefault();
         }
 
+        public static void Destroy(Object obj)
+        {
+            obj.Destruido = true;
+        }
+
         public static void DontDestroyOnLoad(Object target)
         {
             ((target as Component)?.gameObject ?? (GameObject)target).Conservado = true;
