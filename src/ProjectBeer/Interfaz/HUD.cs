@@ -95,7 +95,7 @@ namespace ProjectBeer.Interfaz
         {
             // Spreads the total typing time evenly, e.g. 1 second over 20 characters waits 0.05 s
             // per letter. An empty string divides by zero, giving an infinite delay.
-            StartCoroutine(EscribirDialogoCorutina(dialogo, tiempoEscritura / (float)dialogo.Length, tiempoVida));
+            StartCoroutine(EscribirDialogoCorutina(dialogo, tiempoEscritura / dialogo.Length, tiempoVida));
         }
 
         private IEnumerator EscribirDialogoCorutina(string dialogo, float tiempoEntrePalabra, float tiempoVida)
