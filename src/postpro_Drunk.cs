@@ -19,7 +19,6 @@ public class postpro_Drunk : MonoBehaviour
     /// </summary>
     void OnRenderImage(RenderTexture source, RenderTexture destination)
     {
-        // postpro here
         Graphics.Blit(source, destination, material);
     }
 }
