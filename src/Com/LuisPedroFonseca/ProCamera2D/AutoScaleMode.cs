@@ -7,9 +7,6 @@ namespace Com.LuisPedroFonseca.ProCamera2D
     /// </summary>
     public enum AutoScaleMode
     {
-        /// <summary>
-        /// Rounding applied when computing the auto scale.
-        /// </summary>
         None,
         Floor,
         Ceil,

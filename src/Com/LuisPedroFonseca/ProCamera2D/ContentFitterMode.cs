@@ -8,9 +8,6 @@ namespace Com.LuisPedroFonseca.ProCamera2D
     /// </summary>
     public enum ContentFitterMode
     {
-        /// <summary>
-        /// How content is sized to fit the screen.
-        /// </summary>
         AspectRatio,
         FixedWidth,
         FixedHeight

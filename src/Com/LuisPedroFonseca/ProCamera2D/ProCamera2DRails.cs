@@ -5,9 +5,6 @@ namespace Com.LuisPedroFonseca.ProCamera2D
     /// </summary>
     public enum TriggerShape
     {
-        /// <summary>
-        /// Shape of the trigger area.
-        /// </summary>
         CIRCLE,
         RECTANGLE
     }
